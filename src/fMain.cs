@@ -450,7 +450,7 @@ namespace WeatherWallpaper
             {
                 // GetTheFile is expected to save under LocalUserAppDataPath with the URI's file
                 // name; this path must match that.
-                DisplayOnWallpaper(Application.LocalUserAppDataPath + @"\" + Path.GetFileName(((ListItem)cbLoc.SelectedItem).Value));
+                DisplayOnWallpaper(Application.LocalUserAppDataPath + Path.DirectorySeparatorChar + Path.GetFileName(((ListItem)cbLoc.SelectedItem).Value));
             }
             else
             {
@@ -560,6 +560,28 @@ namespace WeatherWallpaper
 
         private void DisplayTextOnWallpaper(string ResourceFileName)
         {
+            int theWidth, theHeight;
+            theWidth = Screen.PrimaryScreen.WorkingArea.Width;
+            theHeight = Screen.PrimaryScreen.WorkingArea.Height;
+            String text = File.ReadAllText(ResourceFileName);
+
+            // The text is drawn from the top left of a bitmap the size of the working area, so it
+            // is written to the same wallpaper path as an image.
+            Bitmap bmp = new Bitmap(theWidth, theHeight);
+            Graphics g = Graphics.FromImage(bmp);
+            Font font = new Font(FontFamily.GenericMonospace, 10);
+            g.Clear(Color.Black);
+            g.DrawString(text, font, Brushes.White, new RectangleF(10, 10, theWidth - 20, theHeight - 20));
+            font.Dispose();
+            g.Dispose();
+            bmp.Save(@"c:\temp\WWWallpaper.bmp", ImageFormat.Bmp);
+            bmp.Dispose();
+
+            SetRegistryKeyForWallpaper("TileWallpaper", "0");
+            SetRegistryKeyForWallpaper("WallpaperStyle", "1");
+            WinAPI.SystemParametersInfo(20, 0, @"c:\temp\WWWallpaper.bmp", 0x02 | 0x01);
+
+            AddLogMessage("Wallpaper text updated.");
         }
 
         public bool ThumbnailCallback()
@@ -820,7 +842,7 @@ namespace WeatherWallpaper
             // two saves in the same second with the same selection give the same name, and CopyTo
             // then fails because it does not overwrite.
             destFileName = Properties.Settings.Default.CacheDir +
-                            @"\" + DateTime.Now.ToString("yyyyMMddHHmmss") +
+                            Path.DirectorySeparatorChar + DateTime.Now.ToString("yyyyMMddHHmmss") +
                             ((ListItem)cbType.SelectedItem).Text +
                             ((ListItem)cbSubType.SelectedItem).Text +
                             ((ListItem)cbLoc.SelectedItem).Text +
@@ -876,7 +898,7 @@ namespace WeatherWallpaper
                 fileInfos = di.GetFiles();
                 foreach (System.IO.FileInfo fi in fileInfos)
                 {
-                    fileName = Properties.Settings.Default.CacheDir.Trim() + @"\" + fi.Name;
+                    fileName = Properties.Settings.Default.CacheDir.Trim() + Path.DirectorySeparatorChar + fi.Name;
                     if (EmptyCache)
                     {
                         System.IO.File.Delete(fileName);
@@ -908,7 +930,7 @@ namespace WeatherWallpaper
 
         public void CreateCacheIndex()
         {
-            String indexFileName = Properties.Settings.Default.CacheDir + @"\" + Properties.Settings.Default.CacheIndexFilename;
+            String indexFileName = Properties.Settings.Default.CacheDir + Path.DirectorySeparatorChar + Properties.Settings.Default.CacheIndexFilename;
             try
             {
                 if (File.Exists(indexFileName))
@@ -926,7 +948,7 @@ namespace WeatherWallpaper
                 fileInfos = di.GetFiles();
                 foreach (System.IO.FileInfo fi in fileInfos)
                 {
-                    lineEntry = Properties.Settings.Default.CacheDir.Trim() + @"\" + fi.Name;
+                    lineEntry = Properties.Settings.Default.CacheDir.Trim() + Path.DirectorySeparatorChar + fi.Name;
                     // The index file itself and names containing "THUMB", case-insensitive, are
                     // left out of the listing.
                     if (lineEntry.Trim() != "" &&

@@ -34,7 +34,13 @@ namespace WeatherWallpaper.Tests
         {
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             Registry.CurrentUser.CreateSubKey(@"Control Panel\Desktop").Close();
-            Properties.Settings.Default.Reset();
+            // Each test starts from no saved settings, as a new user does.
+            string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string saved in Directory.GetDirectories(data).SelectMany(d => Directory.GetDirectories(d, "WeatherWallpaper.Tests*")))
+            {
+                Directory.Delete(saved, true);
+            }
+            Properties.Settings.Default.Reload();
             fMain.WinAPI.SystemParametersInfo(20, 0, "", 0);
             form = new fMain();
         }
@@ -125,6 +131,31 @@ namespace WeatherWallpaper.Tests
             Assert.Empty(Combo("cbType").Items);
             Assert.Equal(1, LogCount("No resources found in file, or resource file not found."));
             Assert.Equal("There are no selectable locations.  Please check your configuration.", Call("IsScreenOK", true));
+        }
+
+        [Fact]
+        public void RestartRestoresSelectionAndSchedule()
+        {
+            LoadSamples();
+            Combo("cbType").SelectedIndex = 1;
+            ((RadioButton)Field("rbTimeOfDay")).Checked = true;
+            Call("InitTimeOfDayComboBoxes");
+            Combo("cbHour").SelectedItem = "07";
+            Combo("cbMinute").SelectedItem = "45";
+            Combo("cbTimed").SelectedItem = "3 Hours";
+
+            Call("ProgramExiting");
+            Properties.Settings.Default.Reload();
+            using (fMain again = new fMain())
+            {
+                typeof(fMain).GetMethod("ProgramStarting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(again, null);
+                Func<string, object> field = name => typeof(fMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(again);
+
+                Assert.Equal("Sample forecast", ((ComboBox)field("cbLoc")).Text);
+                Assert.True(((RadioButton)field("rbTimeOfDay")).Checked);
+                Assert.Equal("07:45 3 Hours", ((ComboBox)field("cbHour")).Text + ":" + ((ComboBox)field("cbMinute")).Text + " " + ((ComboBox)field("cbTimed")).Text);
+                Assert.Equal("Local", Properties.Settings.Default.TimeFormat);
+            }
         }
 
         [Fact]

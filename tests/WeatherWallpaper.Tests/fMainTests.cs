@@ -226,7 +226,7 @@ namespace WeatherWallpaper.Tests
             Call("TimerTick");
 
             Assert.Equal(1, LogCount("Wallpaper image updated."));
-            Assert.Equal("Waiting for " + DateTime.Now.AddMinutes(720).ToString("HH:mm"), ((ToolStripStatusLabel)Field("tsslStat1")).Text);
+            Assert.Equal("Waiting for " + ((DateTime)Field("lastUpdate")).AddMinutes(720).ToString("HH:mm"), ((ToolStripStatusLabel)Field("tsslStat1")).Text);
         }
 
         [Fact]
@@ -239,14 +239,15 @@ namespace WeatherWallpaper.Tests
             {
                 Thread.Sleep(500);
             }
-            Combo("cbHour").SelectedItem = DateTime.Now.ToString("HH");
-            Combo("cbMinute").SelectedItem = DateTime.Now.ToString("mm");
+            DateTime now = DateTime.Now;
+            Combo("cbHour").SelectedItem = now.ToString("HH");
+            Combo("cbMinute").SelectedItem = now.ToString("mm");
 
             Call("StartProcessing");
             Call("TimerTick");
             Call("TimerTick");
 
-            Assert.Equal("Waiting for " + DateTime.Now.ToString("HH:mm"), ((ToolStripStatusLabel)Field("tsslStat1")).Text);
+            Assert.Equal("Waiting for " + now.ToString("HH:mm"), ((ToolStripStatusLabel)Field("tsslStat1")).Text);
             Assert.Equal(1, LogCount("Wallpaper image updated."));
         }
 

@@ -51,9 +51,9 @@ namespace WeatherWallpaper.Tests
             Environment.CurrentDirectory = oldDirectory;
         }
 
-        object Field(string name)
+        object Field(string name, fMain target = null)
         {
-            return typeof(fMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return typeof(fMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target ?? form);
         }
 
         object Call(string name, params object[] args)
@@ -149,11 +149,10 @@ namespace WeatherWallpaper.Tests
             using (fMain again = new fMain())
             {
                 typeof(fMain).GetMethod("ProgramStarting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(again, null);
-                Func<string, object> field = name => typeof(fMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(again);
 
-                Assert.Equal("Sample forecast", ((ComboBox)field("cbLoc")).Text);
-                Assert.True(((RadioButton)field("rbTimeOfDay")).Checked);
-                Assert.Equal("07:45 3 Hours", ((ComboBox)field("cbHour")).Text + ":" + ((ComboBox)field("cbMinute")).Text + " " + ((ComboBox)field("cbTimed")).Text);
+                Assert.Equal("Sample forecast", ((ComboBox)Field("cbLoc", again)).Text);
+                Assert.True(((RadioButton)Field("rbTimeOfDay", again)).Checked);
+                Assert.Equal("07:45 3 Hours", ((ComboBox)Field("cbHour", again)).Text + ":" + ((ComboBox)Field("cbMinute", again)).Text + " " + ((ComboBox)Field("cbTimed", again)).Text);
                 Assert.Equal("Local", Properties.Settings.Default.TimeFormat);
             }
         }

@@ -551,8 +551,9 @@ namespace WeatherWallpaper
             // Action 20 sets the desktop wallpaper; flags 0x01|0x02 write the change to the user
             // profile and broadcast it to running windows.
             WinAPI.SystemParametersInfo(20, 0, @"c:\temp\WWWallpaper.bmp", 0x02 | 0x01);
-            // Only the source image is released here; it is opened by FromFile, which keeps the
-            // file locked until disposal.
+            // The resized image and the source image are released here; the source is opened by
+            // FromFile, which keeps the file locked until disposal.
+            thumb.Dispose();
             img.Dispose();
 
             AddLogMessage("Wallpaper image updated.");
@@ -594,6 +595,7 @@ namespace WeatherWallpaper
             // Opened writable under HKCU; a null key, if the path were absent, would throw here.
             RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Control Panel\Desktop", true);
             key.SetValue(keyName, value);
+            key.Close();
         }
 
         private void DoManualAction()

@@ -513,20 +513,19 @@ namespace WeatherWallpaper
             Image img = System.Drawing.Image.FromFile(ResourceFileName);
             Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 
-            // Scale factors: target width over image width, and target height over image height
-            // (the names are swapped relative to what they hold). E.g. a 1920x1040 working area
-            // and an 800x600 image give 2.4 and about 1.733.
-            float heightratio = (float)theWidth / (float)img.Width;
-            float widthratio = (float)theHeight / (float)img.Height;
+            // Scale factors: target width over image width, and target height over image height.
+            // E.g. a 1920x1040 working area and an 800x600 image give 2.4 and about 1.733.
+            float widthratio = (float)theWidth / img.Width;
+            float heightratio = (float)theHeight / img.Height;
             // The smaller factor keeps the aspect ratio and fits the whole image; with the example
             // numbers it is about 1.733, giving 1386x1040.
-            float ratio = heightratio < widthratio ? heightratio : widthratio;
+            float ratio = widthratio < heightratio ? widthratio : heightratio;
             // FillScreen stretches each axis independently, so the image covers the working area
             // exactly and may be distorted (800x600 becomes 1920x1040).
             if (Properties.Settings.Default.FillScreen == "Y")                    // FillScreen
             {
-                height = (int)(img.Height * widthratio);
-                width = (int)(img.Width * heightratio);
+                height = (int)(img.Height * heightratio);
+                width = (int)(img.Width * widthratio);
             }
             else                                                                // NOT FillScreen
             {

@@ -282,7 +282,7 @@ namespace WeatherWallpaper
                     {
                         lastUpdate = DateTime.Now;
                         tsslStat1.Text = "Waiting for ";
-                        if (Properties.Settings.Default.TimeFormat.ToString() == "Local")
+                        if (Properties.Settings.Default.TimeFormat == "Local")
                         {
                             tsslStat1.Text += lastUpdate.AddMinutes(periodicMinutes).ToString("HH:mm");
                         }
@@ -310,7 +310,7 @@ namespace WeatherWallpaper
                     // Compares the two-digit strings from InitTimeOfDayComboBoxes. The match lasts
                     // a whole minute, so blockRetrieve keeps this to one download, and it is
                     // cleared once the minute has passed.
-                    if (hour == cbHour.Text.ToString() && minute == cbMinute.Text.ToString())
+                    if (hour == cbHour.Text && minute == cbMinute.Text)
                     {
                         if (!blockRetrieve)
                         {
@@ -336,7 +336,7 @@ namespace WeatherWallpaper
                     lastUpdate = DateTime.Now;
                     periodicMinutes = minutesFromCB();
                     tsslStat1.Text = "Waiting for ";
-                    if (Properties.Settings.Default.TimeFormat.ToString() == "Local")
+                    if (Properties.Settings.Default.TimeFormat == "Local")
                     {
                         tsslStat1.Text += lastUpdate.AddMinutes(periodicMinutes).ToString("HH:mm");
                     }
@@ -614,11 +614,11 @@ namespace WeatherWallpaper
         {
             cbHour.Items.Clear();
             cbMinute.Items.Clear();
-            for (int i = 00; i < 24; i++)
+            for (int i = 0; i < 24; i++)
             {
                 cbHour.Items.Add(i.ToString("00"));
             }
-            for (int i = 00; i < 60; i++)
+            for (int i = 0; i < 60; i++)
             {
                 cbMinute.Items.Add(i.ToString("00"));
             }
@@ -637,7 +637,7 @@ namespace WeatherWallpaper
 
         private void DisplayTime()
         {
-            if (Properties.Settings.Default.TimeFormat.ToString() == "Local")
+            if (Properties.Settings.Default.TimeFormat == "Local")
             {
                 tsslDateTime.Text = DateTime.Now.ToString("ddd, MMM d yyyy") + " " + DateTime.Now.ToString("HH:mm:ss");
             }
@@ -659,7 +659,7 @@ namespace WeatherWallpaper
 
         private void ValidateResourceFilename()
         {
-            String ResFilename = Properties.Settings.Default.ResourceFileName.ToString().Trim();
+            String ResFilename = Properties.Settings.Default.ResourceFileName.Trim();
             if (ResFilename == "")
             {
                 ResFilename = "resources.txt";
@@ -680,7 +680,7 @@ namespace WeatherWallpaper
         {
             try
             {
-                System.Diagnostics.Process.Start(Properties.Settings.Default.ResourceFileName.ToString());
+                System.Diagnostics.Process.Start(Properties.Settings.Default.ResourceFileName);
             }
             catch
             {
@@ -730,7 +730,7 @@ namespace WeatherWallpaper
         {
             ResourceList.Items.Clear();
             ValidateResourceFilename();
-            ResourceList.RefreshList(Properties.Settings.Default.ResourceFileName.ToString());
+            ResourceList.RefreshList(Properties.Settings.Default.ResourceFileName);
             if (ResourceList.Items.Count == 0)
             {
                 AddLogMessage("No resources found in file, or resource file not found.");
@@ -791,9 +791,9 @@ namespace WeatherWallpaper
 
         protected void GetLastResource()
         {
-            String lt = Properties.Settings.Default.LastType.ToString();
-            String lst = Properties.Settings.Default.LastSubType.ToString();
-            String ll = Properties.Settings.Default.LastLocation.ToString();
+            String lt = Properties.Settings.Default.LastType;
+            String lst = Properties.Settings.Default.LastSubType;
+            String ll = Properties.Settings.Default.LastLocation;
 
             // Selecting the type fires SelectedIndexChanged, which repopulates subtypes and
             // locations, so the loops must run in this order: type, then subtype, then location.
